@@ -1,0 +1,7 @@
+/// <summary>
+/// A scene as the RTB API answers it: the ad network that won it.
+/// </summary>
+public class CAScene
+{
+    public string adNetwork;
+}
