@@ -49,22 +49,22 @@ public class RTBManager
                 if (requestedAdType == RequestedAdType.InterstitialAd)
                 {
                     scene.getRTBAdNetwork(sceneIndex, sceneID, requestedAdType, isFirstCall, userConsent);
-                    scene.onGetRTBInterstitialSuccess += (adtype, index, NewScene, isFirstCallFromAPI) =>
+                    scene.onGetRTBInterstitialSuccess = (adtype, index, NewScene, isFirstCallFromAPI) =>
                     {
                         CALogManager.Instance.Log("RTBNetworkResponseInterface OnFetchCompletedWithNewScene");
                         ObveRia.Instance.replaceAndLoadRTBAdNetworkInSceneList(adtype, index, NewScene, isFirstCallFromAPI);
                     };
-                    scene.onGetRTBInterstitialFail += ObveRia.Instance.UpdateSceneFaildForRTB;
+                    scene.onGetRTBInterstitialFail = ObveRia.Instance.UpdateSceneFaildForRTB;
                 }
                 else
                 {
                     scene.getRTBAdNetwork(sceneIndex, sceneID, requestedAdType, isFirstCall, userConsent);
-                    scene.onGetRTBRewardedVideoSuccess += (adtype, index, NewScene, isFirstCallFromAPI) =>
+                    scene.onGetRTBRewardedVideoSuccess = (adtype, index, NewScene, isFirstCallFromAPI) =>
                     {
                         CALogManager.Instance.Log("RTBNetworkResponseInterface OnFetchCompletedWithNewScene");
                         ObveRia.Instance.replaceAndLoadRTBAdNetworkInSceneList(adtype, index, NewScene, isFirstCallFromAPI);
                     };
-                    scene.onGetRTBRewardedVideoFail += ObveRia.Instance.UpdateSceneFaildForRTB;
+                    scene.onGetRTBRewardedVideoFail = ObveRia.Instance.UpdateSceneFaildForRTB;
 
                 }
                 break;

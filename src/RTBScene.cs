@@ -11,10 +11,10 @@ public class RTBScene
 
     private RequestState[] sceneStates = new RequestState[2];
 
-    public event Action<RequestedAdType, int, CAScene, bool> onGetRTBInterstitialSuccess;
-    public event Action<RequestedAdType, int, CAScene, bool> onGetRTBRewardedVideoSuccess;
-    public event Action<RequestedAdType, int> onGetRTBInterstitialFail;
-    public event Action<RequestedAdType, int> onGetRTBRewardedVideoFail;
+    public Action<RequestedAdType, int, CAScene, bool> onGetRTBInterstitialSuccess;
+    public Action<RequestedAdType, int, CAScene, bool> onGetRTBRewardedVideoSuccess;
+    public Action<RequestedAdType, int> onGetRTBInterstitialFail;
+    public Action<RequestedAdType, int> onGetRTBRewardedVideoFail;
 
     public RequestState GetSceneState(RequestedAdType requestedAdType)
     {

@@ -42,6 +42,8 @@ public class JobTests
 
         manager.LoadAdNetworkFromAPI(1, 99, RewardedVideo, true, true);
         Assert.True(SpinWait.SpinUntil(() => !sceneList.ContainsKey((RewardedVideo, 1)), 5000));
+        Thread.Sleep(100);
+        Assert.Equal(2, output.ToString().Split("failed").Length);
         Assert.DoesNotContain("InterstitialAd 0 loads AdNetworkB", output.ToString());
     }
 }
