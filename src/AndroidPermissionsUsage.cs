@@ -42,8 +42,7 @@ public class AndroidPermissionsUsage
         }
         // Only the write permission is checked, so when it is granted the request for both
         // permissions is skipped.
-        bool READ = AndroidPermissionsManager.IsPermissionGranted(WRITE_STORAGE_PERMISSION);
-        return READ;
+        return AndroidPermissionsManager.IsPermissionGranted(WRITE_STORAGE_PERMISSION);
     }
     void AskForGrantPermissions()
     {
