@@ -2,7 +2,7 @@ using System;
 using System.Net.Http;
 
 /// <summary>
-/// One placement's RTB API requests, with a state and events per ad type.
+/// One placement's RTB API requests, with a state and handlers per ad type.
 /// </summary>
 public class RTBScene
 {
